@@ -14,8 +14,6 @@ public class GUITextureResolution : MonoBehaviour
 	
 	void Awake ()
 	{
-		// Replaces the inspector value, so resizing runs only if this is set true after Awake.
-		calculatePixelSize = false;
 	}
 
 	void Start ()

@@ -24,7 +24,7 @@ public class WheelRotation : MonoBehaviour
                 // && binds tighter than ||, so with no player controller the wheel always spins.
                 // Otherwise it spins only within 25 units of the player in z and inside the lane
                 // span widened by half a lane plus 3.
-                if (GameController.instace.GetPlayerController() == null || Mathf.Abs(((Component)GameController.instace.GetPlayerController()).transform.position.z - this.transform.position.z) < 25 && this.transform.position.x > GameController.instace.GetLeftLaneX() - GameController.instace.GetSizeLaneX() / 2 - 3
+                if (GameController.instace.GetPlayerController() == null || Mathf.Abs(GameController.instace.GetPlayerController().transform.position.z - this.transform.position.z) < 25 && this.transform.position.x > GameController.instace.GetLeftLaneX() - GameController.instace.GetSizeLaneX() / 2 - 3
                 && this.transform.position.x < GameController.instace.GetRightLaneX() + GameController.instace.GetSizeLaneX() / 2 + 3)
                
                 {
